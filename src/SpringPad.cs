@@ -1,3 +1,4 @@
+using Game;
 using UnityEngine;
 
 public class SpringPad : Interactable

@@ -1,4 +1,5 @@
 using DG.Tweening;
+using Game;
 using UnityEngine;
 
 public class TrapDoor : Interactable

@@ -599,10 +599,10 @@ namespace Game
         public bool PlayerStopped()
         {
             // ragdollCollidedThisFrame is cleared only here, so RagdollCollisionStay acts at most
-            // once between calls. Returns true while the flight is still in progress.
+            // once between calls. Returns false while the flight is still in progress.
             prevFrameVelocity = ragdoll.baseRigidbody.velocity;
             ragdollCollidedThisFrame = false;
-            return GameInProgress;
+            return !GameInProgress;
         }
 
         /// <summary>

@@ -1,0 +1,12 @@
+namespace DallaVo.Utilities.Adverts
+{
+    /// <summary>
+    /// The kinds of advert.
+    /// </summary>
+    public enum AdType
+    {
+        Interstitial,
+        Rewarded,
+        Banner
+    }
+}

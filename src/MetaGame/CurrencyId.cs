@@ -1,0 +1,10 @@
+namespace MetaGame
+{
+    /// <summary>
+    /// The kinds of currency a player can own.
+    /// </summary>
+    public enum CurrencyId
+    {
+        Coins
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for Unity's UnityEngine.Behaviour: a component that can be enabled and disabled.
+namespace UnityEngine
+{
+    public class Behaviour : Component
+    {
+        private bool isEnabled = true;
+
+        public virtual bool enabled
+        {
+            get { return isEnabled; }
+            set { isEnabled = value; }
+        }
+
+        public bool isActiveAndEnabled { get { return enabled && gameObject.activeInHierarchy; } }
+    }
+}

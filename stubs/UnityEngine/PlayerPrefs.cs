@@ -1,0 +1,39 @@
+// Stand-in for Unity's UnityEngine.PlayerPrefs: saved values, kept in memory for the run.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public static class PlayerPrefs
+    {
+        private static readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
+        public static int GetInt(string key, int defaultValue = 0)
+        {
+            return values.TryGetValue(key, out object value) ? (int)value : defaultValue;
+        }
+
+        public static void SetInt(string key, int value)
+        {
+            values[key] = value;
+        }
+
+        public static float GetFloat(string key, float defaultValue = 0f)
+        {
+            return values.TryGetValue(key, out object value) ? (float)value : defaultValue;
+        }
+
+        public static void SetFloat(string key, float value)
+        {
+            values[key] = value;
+        }
+
+        public static void Save()
+        {
+        }
+
+        public static void DeleteAll()
+        {
+            values.Clear();
+        }
+    }
+}

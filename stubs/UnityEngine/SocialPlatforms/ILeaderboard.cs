@@ -1,0 +1,7 @@
+// Stand-in for Unity's UnityEngine.SocialPlatforms.ILeaderboard; the game only passes it along.
+namespace UnityEngine.SocialPlatforms
+{
+    public interface ILeaderboard
+    {
+    }
+}
