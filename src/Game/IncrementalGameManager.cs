@@ -28,9 +28,9 @@ namespace Game
 
         [SerializeField] private bool doBalloon = true;
 
-        [SerializeField] private int initialLevelScores = 1000;
+        [SerializeField] private int initialLevelScores = 2000;
 
-        [SerializeField] private int nextLevelScoreIncrement = 1500;
+        [SerializeField] private int nextLevelScoreIncrement = 2500;
 
         private TemplateDataManager templateDataManager;
 

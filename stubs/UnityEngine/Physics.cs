@@ -10,7 +10,7 @@ namespace UnityEngine
 {
     public static class Physics
     {
-        private const float Friction = 0.5f;
+        private const float Friction = 1f;
         private static readonly HashSet<(int, int)> ignoredLayers = new HashSet<(int, int)>();
         private static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 
@@ -196,8 +196,17 @@ namespace UnityEngine
             body.velocity = velocity;
         }
 
+        /// <summary>
+        /// Nothing is sent for a contact whose collider was turned off by an earlier message of the
+        /// same step.
+        /// </summary>
         private static void Send(Collider collider, Rigidbody body, string message, object argument)
         {
+            Collider other = argument is Collision collision ? collision.collider : (Collider)argument;
+            if (!collider.enabled || !other.enabled)
+            {
+                return;
+            }
             collider.gameObject.SendMessage(message, argument);
             if (body != null && body.gameObject != collider.gameObject)
             {

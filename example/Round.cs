@@ -1,0 +1,48 @@
+using Game;
+using UnityEngine;
+
+namespace Example
+{
+    /// <summary>
+    /// The player's part of a round: aim, tap, and maybe a sideways drag held through the flight.
+    /// </summary>
+    public static class Round
+    {
+        public const float MaxSeconds = 60f;
+
+        /// <summary>
+        /// Plays one round and waits until the player is back in the cannon; false when it has not
+        /// ended after MaxSeconds of game time.
+        /// </summary>
+        public static bool Play(GameScene scene, float angle, float? swipe)
+        {
+            scene.AimArrow.rotation = Quaternion.Euler(0f, angle, 0f);
+            Vector2 finger = new Vector2(Screen.width * 0.5f, Screen.height * 0.5f);
+            Host.Touch(finger);
+            Host.Frame();
+            if (swipe.HasValue)
+            {
+                Host.Touch(finger + new Vector2(swipe.Value, 0f));
+            }
+            else
+            {
+                Host.ClearTouch();
+            }
+            float end = Time.time + MaxSeconds;
+            while (scene.Manager.gameState != GameState.EndGame && Time.time < end)
+            {
+                Host.Frame();
+            }
+            Host.ClearTouch();
+            if (scene.Manager.gameState != GameState.EndGame)
+            {
+                return false;
+            }
+            while (scene.Manager.gameState != GameState.PreGame)
+            {
+                Host.Frame();
+            }
+            return true;
+        }
+    }
+}
