@@ -164,9 +164,10 @@ namespace Example
             player.AddComponent<RagdollRigidbody>();
             player.AddComponent<Animator>();
             GameObject ragdoll = Object("Ragdoll", player.transform, Vector3.zero);
-            foreach ((string part, float height) in new[] { ("Hips", 0f), ("Torso", 0.7f), ("Head", 1.4f) })
+            // Side by side: with no joints to hold them, parts at one height and depth move as one.
+            foreach ((string part, float side) in new[] { ("Hips", 0f), ("LeftArm", -0.7f), ("RightArm", 0.7f) })
             {
-                GameObject segment = Object(part, ragdoll.transform, new Vector3(0f, height, 0f));
+                GameObject segment = Object(part, ragdoll.transform, new Vector3(side, 0f, 0f));
                 segment.layer = RagdollLayer;
                 segment.AddComponent<Rigidbody>();
                 Box(segment, new Vector3(0.6f, 0.6f, 0.6f), Vector3.zero, false);
@@ -226,8 +227,8 @@ namespace Example
 
         /// <summary>
         /// A 200-long tile prefab: a tall trigger that tells the track the player entered, the
-        /// sand ground, its detail, and the props of its kind: A bounces the player on, B bounces
-        /// it and holds scaffolding, C holds a target that stops a sliding player.
+        /// sand ground, its detail, and the props of its kind: A and B bounce the player on, C holds
+        /// scaffolding and a target that stops a sliding player.
         /// </summary>
         private static GameObject Tile(string name, char kind)
         {
@@ -248,11 +249,11 @@ namespace Example
             }
             else if (kind == 'B')
             {
-                Trampoline(props.transform, 80f);
-                Scaffolding(props.transform, 160f);
+                Trampoline(props.transform, 140f);
             }
             else if (kind == 'C')
             {
+                Scaffolding(props.transform, 40f);
                 Target(props.transform, 100f);
             }
             Set(enviromentTile, "highDetailParent", detail);

@@ -11,7 +11,7 @@ namespace Tests
         [Theory]
         [InlineData("TrapDoor", 130f)]
         [InlineData("SpringPad", 210f)]
-        [InlineData("Trampoline", 360f)]
+        [InlineData("Trampoline", 420f)]
         public void PropPushesTheRagdollOnWithAComboAndItsSound(string prop, float start)
         {
             using Play play = new Play();
@@ -51,11 +51,11 @@ namespace Tests
         {
             using Play play = new Play();
             Target target = Array.Find(play.Scene.Enviroment.GetComponentsInChildren<Target>(true), t => t.transform.position.z == 600f);
-            Scaffolding scaffolding = Array.Find(play.Scene.Enviroment.GetComponentsInChildren<Scaffolding>(true), s => s.transform.position.z == 460f);
+            Scaffolding scaffolding = Array.Find(play.Scene.Enviroment.GetComponentsInChildren<Scaffolding>(true), s => s.transform.position.z == 540f);
             Rigidbody board = scaffolding.GetComponentInChildren<Rigidbody>();
             Vector3 boardPosition = board.transform.localPosition;
 
-            play.Slide(new Vector3(0f, 0f, 440f), new Vector3(0f, 0f, 60f));
+            play.Slide(new Vector3(0f, 0f, 520f), new Vector3(0f, 0f, 45f));
             Assert.True(play.RunUntil(() => play.Scene.Manager.gameState == GameState.EndGame));
 
             Assert.True(play.Scene.CoinEffect.isPlaying);

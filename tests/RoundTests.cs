@@ -20,7 +20,7 @@ namespace Tests
             Assert.True(meta.GetBestDistance() > 300);
             Assert.Contains("Round over: distance " + meta.GetBestDistance() + ", score " + meta.GetTotalScore(), play.Printed);
             Assert.Contains("[text] BlimpText: " + meta.GetBestDistance() + "m", play.Printed);
-            Assert.Equal(play.Scene.Player.PositionInScoreUnits(meta.GetBestDistance()), play.Scene.Blimp.transform.position.z, 0);
+            Assert.Equal((int)play.Scene.Player.PositionInScoreUnits(meta.GetBestDistance()), play.Scene.Blimp.transform.position.z);
             Assert.Equal(GameState.PreGame, play.Scene.Manager.gameState);
             Assert.Equal(new Vector3(0f, 3f, 0f), play.Scene.Body.transform.position);
             Assert.Equal(State.anim, play.Scene.Ragdoll.currentState);

@@ -30,7 +30,7 @@ namespace Game
 
         [SerializeField] private int initialLevelScores = 2000;
 
-        [SerializeField] private int nextLevelScoreIncrement = 2500;
+        [SerializeField] private int nextLevelScoreIncrement = 1000;
 
         private TemplateDataManager templateDataManager;
 

@@ -45,7 +45,7 @@ namespace MetaGame
 
         /// <summary>
         /// Level 1 until the accumulated score reaches initialLevelScores, then one more level for
-        /// each further nextLevelScoreIncrement; for example, with 2000 and 2500, a score of 4600
+        /// each further nextLevelScoreIncrement; for example, with 2000 and 1000, a score of 3500
         /// is level 3.
         /// </summary>
         public int GetPlayerLevel()

@@ -75,29 +75,84 @@ namespace UnityEngine
             }
 
             HashSet<(Collider, Collider)> nowTouching = new HashSet<(Collider, Collider)>();
-            List<Action> messages = new List<Action>();
+            List<(bool stay, Action send)> messages = new List<(bool, Action)>();
             for (int i = 0; i < moving.Count; i++)
             {
+                (Collider collider, Rigidbody body) = moving[i];
+                List<(Collider collider, Rigidbody body)> others = new List<(Collider, Rigidbody)>();
                 for (int j = i + 1; j < moving.Count; j++)
                 {
-                    if (moving[i].body != moving[j].body)
+                    if (moving[j].body != body)
                     {
-                        Test(moving[i].collider, moving[i].body, moving[j].collider, moving[j].body, nowTouching, messages);
+                        others.Add(moving[j]);
                     }
                 }
                 foreach (Collider other in still)
                 {
-                    Test(moving[i].collider, moving[i].body, other, null, nowTouching, messages);
+                    others.Add((other, null));
+                }
+                // The boxes met first are met first: a box sliding over the seam of two others rests
+                // on the one below before it reaches the edge of the next.
+                others.Sort((x, y) => Meet(collider, body, x.collider, x.body, out _, out _)
+                    .CompareTo(Meet(collider, body, y.collider, y.body, out _, out _)));
+                foreach ((Collider other, Rigidbody otherBody) in others)
+                {
+                    Test(collider, body, other, otherBody, nowTouching, messages);
                 }
             }
             touching = nowTouching;
-            foreach (Action message in messages)
+            // Contacts that begin are told before those that go on, so a stop on the ground in the
+            // step of a hit does not hide the hit.
+            foreach (bool staying in new[] { false, true })
             {
-                message();
+                foreach ((bool stay, Action send) in messages)
+                {
+                    if (stay == staying)
+                    {
+                        send();
+                    }
+                }
             }
         }
 
-        private static void Test(Collider a, Rigidbody bodyA, Collider b, Rigidbody bodyB, HashSet<(Collider, Collider)> nowTouching, List<Action> messages)
+        /// <summary>
+        /// When in this step A met B (0 to 1, or -1 when they already overlapped; infinity when they
+        /// do not overlap), the axis on which they met (or of least overlap) and how deep A is in.
+        /// </summary>
+        private static float Meet(Collider a, Rigidbody bodyA, Collider b, Rigidbody bodyB, out int axis, out float depth)
+        {
+            a.GetBox(out Vector3 minA, out Vector3 maxA);
+            b.GetBox(out Vector3 minB, out Vector3 maxB);
+            Vector3 moved = (bodyA.velocity - (bodyB != null ? bodyB.velocity : Vector3.zero)) * Time.fixedDeltaTime;
+            float time = -1f;
+            float least = float.MaxValue;
+            axis = 0;
+            depth = 0f;
+            for (int i = 0; i < 3; i++)
+            {
+                float overlap = Math.Min(maxA[i], maxB[i]) - Math.Max(minA[i], minB[i]);
+                if (overlap <= 0f)
+                {
+                    return float.PositiveInfinity;
+                }
+                float before = Math.Min(maxA[i] - moved[i], maxB[i]) - Math.Max(minA[i] - moved[i], minB[i]);
+                if (before <= 0f && -before / Math.Abs(moved[i]) > time)
+                {
+                    time = -before / Math.Abs(moved[i]);
+                    axis = i;
+                    depth = overlap;
+                }
+                else if (time < 0f && overlap < least)
+                {
+                    least = overlap;
+                    axis = i;
+                    depth = overlap;
+                }
+            }
+            return time;
+        }
+
+        private static void Test(Collider a, Rigidbody bodyA, Collider b, Rigidbody bodyB, HashSet<(Collider, Collider)> nowTouching, List<(bool stay, Action send)> messages)
         {
             if (GetIgnoreLayerCollision(a.gameObject.layer, b.gameObject.layer))
             {
@@ -110,13 +165,7 @@ namespace UnityEngine
             {
                 return;
             }
-            a.GetBox(out Vector3 minA, out Vector3 maxA);
-            b.GetBox(out Vector3 minB, out Vector3 maxB);
-            Vector3 overlap = new Vector3(
-                Math.Min(maxA.x, maxB.x) - Math.Max(minA.x, minB.x),
-                Math.Min(maxA.y, maxB.y) - Math.Max(minA.y, minB.y),
-                Math.Min(maxA.z, maxB.z) - Math.Max(minA.z, minB.z));
-            if (overlap.x <= 0f || overlap.y <= 0f || overlap.z <= 0f)
+            if (float.IsPositiveInfinity(Meet(a, bodyA, b, bodyB, out int axis, out float depth)))
             {
                 return;
             }
@@ -127,30 +176,17 @@ namespace UnityEngine
             {
                 if (entered)
                 {
-                    messages.Add(() => Send(a, bodyA, "OnTriggerEnter", b));
-                    messages.Add(() => Send(b, bodyB, "OnTriggerEnter", a));
+                    messages.Add((false, () => Send(a, bodyA, "OnTriggerEnter", b)));
+                    messages.Add((false, () => Send(b, bodyB, "OnTriggerEnter", a)));
                 }
                 return;
             }
 
-            // Pushes out along the axis of least overlap, away from the other box.
-            Vector3 normal;
-            float depth;
-            if (overlap.x < overlap.y && overlap.x < overlap.z)
-            {
-                normal = new Vector3(Math.Sign((minA.x + maxA.x) - (minB.x + maxB.x)) >= 0 ? 1f : -1f, 0f, 0f);
-                depth = overlap.x;
-            }
-            else if (overlap.y < overlap.z)
-            {
-                normal = new Vector3(0f, Math.Sign((minA.y + maxA.y) - (minB.y + maxB.y)) >= 0 ? 1f : -1f, 0f);
-                depth = overlap.y;
-            }
-            else
-            {
-                normal = new Vector3(0f, 0f, Math.Sign((minA.z + maxA.z) - (minB.z + maxB.z)) >= 0 ? 1f : -1f);
-                depth = overlap.z;
-            }
+            // Pushed out along the axis on which the boxes met, away from the other box.
+            a.GetBox(out Vector3 minA, out Vector3 maxA);
+            b.GetBox(out Vector3 minB, out Vector3 maxB);
+            Vector3 normal = Vector3.zero;
+            normal[axis] = (minA[axis] + maxA[axis]) >= (minB[axis] + maxB[axis]) ? 1f : -1f;
             if (dynamicA && dynamicB)
             {
                 Resolve(bodyA, normal, depth * 0.5f, bodyB);
@@ -165,8 +201,8 @@ namespace UnityEngine
                 Resolve(bodyB, -normal, depth, null);
             }
             string message = entered ? "OnCollisionEnter" : "OnCollisionStay";
-            messages.Add(() => Send(a, bodyA, message, new Collision(b)));
-            messages.Add(() => Send(b, bodyB, message, new Collision(a)));
+            messages.Add((!entered, () => Send(a, bodyA, message, new Collision(b))));
+            messages.Add((!entered, () => Send(b, bodyB, message, new Collision(a))));
         }
 
         /// <summary>
