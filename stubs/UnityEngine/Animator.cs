@@ -49,10 +49,5 @@ namespace UnityEngine
         {
             triggers.Remove(name);
         }
-
-        public bool GetBool(string name)
-        {
-            return triggers.Contains(name);
-        }
     }
 }

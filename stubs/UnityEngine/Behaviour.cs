@@ -10,7 +10,5 @@ namespace UnityEngine
             get { return isEnabled; }
             set { isEnabled = value; }
         }
-
-        public bool isActiveAndEnabled { get { return enabled && gameObject.activeInHierarchy; } }
     }
 }

@@ -15,8 +15,6 @@ namespace UnityEngine
             set { owner.name = value; }
         }
 
-        public int layer { get { return owner.layer; } }
-
         public T GetComponent<T>()
         {
             return owner.GetComponent<T>();
@@ -35,11 +33,6 @@ namespace UnityEngine
         public T GetComponentInParent<T>()
         {
             return owner.GetComponentInParent<T>();
-        }
-
-        public void SendMessage(string methodName, object value = null)
-        {
-            owner.SendMessage(methodName, value);
         }
     }
 }

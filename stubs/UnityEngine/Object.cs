@@ -46,17 +46,12 @@ namespace UnityEngine
             return (T)Cloner.Clone(original, null, position, rotation);
         }
 
-        public static T Instantiate<T>(T original) where T : Object
-        {
-            return (T)Cloner.Clone(original, null, null, null);
-        }
-
         public static void Destroy(Object obj)
         {
             if (obj is GameObject gameObject)
             {
-                gameObject.transform.SetParent(null);
                 Scene.Remove(gameObject);
+                gameObject.transform.SetParent(null);
             }
             else if (obj is Component component && !(obj is Transform))
             {
@@ -82,11 +77,6 @@ namespace UnityEngine
                 }
             }
             return null;
-        }
-
-        public static T FindObjectOfType<T>() where T : Object
-        {
-            return FindObjectOfType(typeof(T)) as T;
         }
     }
 }

@@ -1,13 +1,11 @@
 // Stand-in for Unity's UnityEngine.Rigidbody: a body that Physics moves under gravity unless it is
-// kinematic. A kinematic body keeps no velocity of its own.
+// kinematic; every body weighs 1. A kinematic body keeps no velocity of its own.
 namespace UnityEngine
 {
     public class Rigidbody : Component
     {
         private bool kinematic;
         private Vector3 bodyVelocity;
-
-        public float mass { get; set; } = 1f;
 
         public Vector3 angularVelocity { get; set; }
 
@@ -40,9 +38,9 @@ namespace UnityEngine
             }
             switch (mode)
             {
-                case ForceMode.Force: bodyVelocity += force / mass * Time.fixedDeltaTime; break;
+                case ForceMode.Force: bodyVelocity += force * Time.fixedDeltaTime; break;
                 case ForceMode.Acceleration: bodyVelocity += force * Time.fixedDeltaTime; break;
-                case ForceMode.Impulse: bodyVelocity += force / mass; break;
+                case ForceMode.Impulse: bodyVelocity += force; break;
                 default: bodyVelocity += force; break;
             }
         }
