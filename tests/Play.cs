@@ -41,6 +41,15 @@ namespace Tests
         }
 
         /// <summary>
+        /// Whether the named virtual camera is the one in use.
+        /// </summary>
+        public bool Showing(string camera)
+        {
+            CameraController cameras = (CameraController)UnityEngine.Object.FindObjectOfType(typeof(CameraController));
+            return Array.Find(cameras.GetComponentsInChildren<Transform>(true), c => c.name == camera).gameObject.activeSelf;
+        }
+
+        /// <summary>
         /// Aims, taps and lifts the finger: the player is fired.
         /// </summary>
         public void Launch(float angle)

@@ -57,6 +57,7 @@ namespace Tests
 
             play.Slide(new Vector3(0f, 0f, 520f), new Vector3(0f, 0f, 45f));
             Assert.True(play.RunUntil(() => play.Scene.Manager.gameState == GameState.EndGame));
+            Assert.True(play.Showing("spinCamera"));
 
             Assert.True(play.Scene.CoinEffect.isPlaying);
             play.Scene.Player.ShowCoinEffect();
@@ -109,10 +110,16 @@ namespace Tests
 
             Assert.Equal(shown, play.Scene.Balloon.gameObject.activeSelf);
             Trajectory path = play.Scene.Trajectory;
-            Vector3 point = path.sightLine.GetPosition((int)(path.activeSegments * 0.75f));
+            int index = (int)(path.activeSegments * 0.75f);
+            Vector3 point = path.sightLine.GetPosition(index);
             Vector3 balloon = play.Scene.Balloon.transform.position;
             Assert.Equal(shown, Math.Abs(point.y - balloon.y) < 0.01f);
             Assert.Equal(shown, Math.Abs(Math.Sqrt(point.x * point.x + point.z * point.z) - Math.Sqrt(balloon.x * balloon.x + balloon.z * balloon.z)) < 0.01f);
+
+            // The path points are 0.1 s apart along the flight itself.
+            float launched = Time.time;
+            play.RunUntil(() => Time.time > launched + index * 0.1f - 0.001f);
+            Assert.InRange(Vector3.Distance(play.Scene.Player.GetPosition(), point), 0f, 2f);
         }
 
         [Fact]

@@ -24,6 +24,7 @@ namespace Tests
             Assert.Equal(GameState.PreGame, play.Scene.Manager.gameState);
             Assert.Equal(new Vector3(0f, 3f, 0f), play.Scene.Body.transform.position);
             Assert.Equal(State.anim, play.Scene.Ragdoll.currentState);
+            Assert.True(play.Showing("cannonCamera"));
         }
 
         [Theory]
@@ -42,6 +43,9 @@ namespace Tests
             Assert.Equal(2, play.Count("[trail] " + trail + " on"));
             Assert.Equal(2, play.Count("[trail] "));
             Assert.Equal(perfect, play.Printed.Contains("[image] PerfectImage: PerfectShot"));
+            Assert.Equal(perfect, play.Showing("perfectShotCamera"));
+            Assert.Equal(!perfect, play.Showing("flightCamera"));
+            Assert.False(play.Showing("cannonCamera"));
         }
 
         [Fact]
