@@ -79,23 +79,22 @@ namespace UnityEngine
             for (int i = 0; i < moving.Count; i++)
             {
                 (Collider collider, Rigidbody body) = moving[i];
-                List<(Collider collider, Rigidbody body)> others = new List<(Collider, Rigidbody)>();
+                List<(float time, Collider collider, Rigidbody body)> others = new List<(float, Collider, Rigidbody)>();
                 for (int j = i + 1; j < moving.Count; j++)
                 {
                     if (moving[j].body != body)
                     {
-                        others.Add(moving[j]);
+                        others.Add((Meet(collider, body, moving[j].collider, moving[j].body, out _, out _), moving[j].collider, moving[j].body));
                     }
                 }
                 foreach (Collider other in still)
                 {
-                    others.Add((other, null));
+                    others.Add((Meet(collider, body, other, null, out _, out _), other, null));
                 }
                 // The boxes met first are met first: a box sliding over the seam of two others rests
                 // on the one below before it reaches the edge of the next.
-                others.Sort((x, y) => Meet(collider, body, x.collider, x.body, out _, out _)
-                    .CompareTo(Meet(collider, body, y.collider, y.body, out _, out _)));
-                foreach ((Collider other, Rigidbody otherBody) in others)
+                others.Sort((x, y) => x.time.CompareTo(y.time));
+                foreach ((float time, Collider other, Rigidbody otherBody) in others)
                 {
                     Test(collider, body, other, otherBody, nowTouching, messages);
                 }
