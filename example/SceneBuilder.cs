@@ -19,7 +19,7 @@ namespace Example
         public const int PropLayer = 15;
 
         /// <summary>
-        /// Tiles are 200 long; the second region opens at this level.
+        /// The player's level that opens the second region of the track.
         /// </summary>
         public const int SecondRegionLevel = 2;
 
