@@ -116,17 +116,19 @@ namespace UnityEngine
 
         /// <summary>
         /// When in this step A met B (0 to 1, or -1 when they already overlapped; infinity when they
-        /// do not overlap), the axis on which they met (or of least overlap) and how deep A is in.
+        /// do not overlap), the way out of B along the axis on which they met (or of least overlap)
+        /// and how deep A is in.
         /// </summary>
-        private static float Meet(Collider a, Rigidbody bodyA, Collider b, Rigidbody bodyB, out int axis, out float depth)
+        private static float Meet(Collider a, Rigidbody bodyA, Collider b, Rigidbody bodyB, out Vector3 normal, out float depth)
         {
             a.GetBox(out Vector3 minA, out Vector3 maxA);
             b.GetBox(out Vector3 minB, out Vector3 maxB);
             Vector3 moved = (bodyA.velocity - (bodyB != null ? bodyB.velocity : Vector3.zero)) * Time.fixedDeltaTime;
             float time = -1f;
             float least = float.MaxValue;
-            axis = 0;
+            int axis = 0;
             depth = 0f;
+            normal = Vector3.zero;
             for (int i = 0; i < 3; i++)
             {
                 float overlap = Math.Min(maxA[i], maxB[i]) - Math.Max(minA[i], minB[i]);
@@ -148,6 +150,7 @@ namespace UnityEngine
                     depth = overlap;
                 }
             }
+            normal[axis] = (minA[axis] + maxA[axis]) >= (minB[axis] + maxB[axis]) ? 1f : -1f;
             return time;
         }
 
@@ -164,7 +167,7 @@ namespace UnityEngine
             {
                 return;
             }
-            if (float.IsPositiveInfinity(Meet(a, bodyA, b, bodyB, out int axis, out float depth)))
+            if (float.IsPositiveInfinity(Meet(a, bodyA, b, bodyB, out Vector3 normal, out float depth)))
             {
                 return;
             }
@@ -181,11 +184,7 @@ namespace UnityEngine
                 return;
             }
 
-            // Pushed out along the axis on which the boxes met, away from the other box.
-            a.GetBox(out Vector3 minA, out Vector3 maxA);
-            b.GetBox(out Vector3 minB, out Vector3 maxB);
-            Vector3 normal = Vector3.zero;
-            normal[axis] = (minA[axis] + maxA[axis]) >= (minB[axis] + maxB[axis]) ? 1f : -1f;
+            // The moving ones are pushed apart along the way out that Meet found.
             if (dynamicA && dynamicB)
             {
                 Resolve(bodyA, normal, depth * 0.5f, bodyB);

@@ -92,7 +92,7 @@ namespace UnityEngine
         /// <summary>
         /// Takes the place of the old transform in the hierarchy (when a RectTransform is added).
         /// </summary>
-        internal virtual void CopyFrom(Transform old)
+        internal void CopyFrom(Transform old)
         {
             localPositionValue = old.localPositionValue;
             localRotationValue = old.localRotationValue;
