@@ -29,9 +29,11 @@ namespace Example
                 Host.ClearTouch();
             }
             float end = Time.time + MaxSeconds;
+            EnviromentTile tile = null;
             while (scene.Manager.gameState != GameState.EndGame && Time.time < end)
             {
                 Host.Frame();
+                tile = ShowTile(scene, tile);
             }
             Host.ClearTouch();
             if (scene.Manager.gameState != GameState.EndGame)
@@ -43,6 +45,23 @@ namespace Example
                 Host.Frame();
             }
             return true;
+        }
+
+        /// <summary>
+        /// Prints the track's tile under the player when it is another than the last one shown.
+        /// </summary>
+        private static EnviromentTile ShowTile(GameScene scene, EnviromentTile shown)
+        {
+            float z = scene.Player.GetPosition().z;
+            foreach (EnviromentTile tile in scene.Enviroment.GetComponentsInChildren<EnviromentTile>())
+            {
+                if (tile != shown && tile.transform.position.z <= z && z < tile.transform.position.z + 200f)
+                {
+                    Debug.Log("[track] " + tile.name + " at " + tile.transform.position.z);
+                    return tile;
+                }
+            }
+            return shown;
         }
     }
 }

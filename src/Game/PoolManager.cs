@@ -237,7 +237,7 @@ namespace Game
             {
                 rectTransform.anchoredPosition = position;
                 transform.rotation = Quaternion.Euler(rotation);
-                var images = gameobject.GetComponentsInChildren<UnityEngine.UI.Image>();
+                var images = gameobject.GetComponentsInChildren<UnityEngine.UI.Image>(true);
                 for (int i = 0; i < images.Length; i++)
                 {
                     images[i].color = colour;
