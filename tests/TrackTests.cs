@@ -70,8 +70,9 @@ namespace Tests
             prefab.AddComponent<RectTransform>();
             prefab.AddComponent<PooledObject>();
             prefab.AddComponent<Image>();
-            new GameObject("Icon").transform.SetParent(prefab.transform);
-            prefab.transform.GetChild(0).gameObject.AddComponent<Image>();
+            GameObject icon = new GameObject("Icon");
+            icon.transform.SetParent(prefab.transform);
+            icon.AddComponent<Image>();
             Host.Prefab(prefab);
             Transform parent = new GameObject("Markers").transform;
 
@@ -80,8 +81,9 @@ namespace Tests
 
             RectTransform marker = parent.GetComponentInChildren<RectTransform>();
             Assert.Equal(new Vector2(40f, -20f), marker.anchoredPosition);
-            Assert.All(marker.GetComponentsInChildren<Image>(), image => Assert.Equal(new Color(1f, 0f, 0f), image.color));
-            Assert.Equal(2, marker.GetComponentsInChildren<Image>().Length);
+            Image[] images = marker.GetComponentsInChildren<Image>();
+            Assert.Equal(2, images.Length);
+            Assert.All(images, image => Assert.Equal(new Color(1f, 0f, 0f), image.color));
         }
 
         /// <summary>
