@@ -23,10 +23,17 @@ namespace Example
         /// </summary>
         public const int SecondRegionLevel = 2;
 
-        public static GameScene Build()
+        /// <summary>
+        /// Builds the scene; change, when given, alters it before it wakes.
+        /// </summary>
+        public static GameScene Build(System.Action<GameScene> change = null)
         {
             GameScene scene = new GameScene();
-            Host.Load(() => Fill(scene));
+            Host.Load(() =>
+            {
+                Fill(scene);
+                change?.Invoke(scene);
+            });
             return scene;
         }
 
@@ -125,7 +132,7 @@ namespace Example
             Set(launcher, "soundController", sound);
             Set(launcher, "perfectShotAngle", 2f);
             Set(launcher, "minAngle", 0f);
-            Set(launcher, "maxAngle", 20f);
+            Set(launcher, "maxAngle", 40f);
             Set(launcher, "minPowerClamp", 0.3f);
             Set(launcher, "launchAnimator", Object("KickAnimation", launcher.transform, Vector3.zero).AddComponent<Animator>());
             Set(launcher, "arrowPivotPoint", aimArrow);
@@ -257,7 +264,8 @@ namespace Example
                 Target(props.transform, 100f);
             }
             Set(enviromentTile, "highDetailParent", detail);
-            Set(enviromentTile, "destructibleParent", props);
+            // The start tile has no props, and so no destructible parent.
+            Set(enviromentTile, "destructibleParent", kind == ' ' ? null : props);
             return tile;
         }
 

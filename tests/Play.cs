@@ -18,11 +18,11 @@ namespace Tests
         private readonly TextWriter console = Console.Out;
         private readonly StringWriter printed = new StringWriter();
 
-        public Play()
+        public Play(Action<GameScene> change = null)
         {
             Console.SetOut(printed);
             Host.Clear();
-            Scene = SceneBuilder.Build();
+            Scene = SceneBuilder.Build(change);
             Host.Frame();
         }
 

@@ -8,10 +8,18 @@ namespace Tests
 {
     public class RoundTests
     {
-        [Fact]
-        public void RoundIsScoredRecordedAndEndsBackInTheCannon()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void RoundIsScoredRecordedAndEndsBackInTheCannon(bool stars)
         {
-            using Play play = new Play();
+            using Play play = new Play(scene =>
+            {
+                if (!stars)
+                {
+                    Object.Destroy(scene.Body.GetComponentInChildren<Stars>(true).gameObject);
+                }
+            });
             MetaGameManager meta = play.Scene.Manager.MetaGameManager;
 
             Assert.True(Round.Play(play.Scene, 25f, null));
@@ -37,8 +45,8 @@ namespace Tests
 
             play.Launch(angle);
 
-            // The arrow's quaternion y, in degrees, against the scene's 0 to 20 power range.
-            float power = perfect ? 1f : Mathf.Clamp((float)System.Math.Sin(angle * 0.5f * Mathf.Deg2Rad) * Mathf.Rad2Deg / 20f, 0.3f, 1f);
+            // The arrow's angle against the scene's 0 to 40 power range.
+            float power = perfect ? 1f : Mathf.Clamp(angle / 40f, 0.3f, 1f);
             Assert.Equal(100f * power * new Vector3(0f, 0.26f, 1f).magnitude, play.Scene.Player.launchForce, 2);
             Assert.Equal(2, play.Count("[trail] " + trail + " on"));
             Assert.Equal(2, play.Count("[trail] "));

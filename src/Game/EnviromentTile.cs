@@ -51,6 +51,14 @@ namespace Game
                     interactables[i].Activate();
                 }
             }
+            else
+            {
+                // As for highDetailParent, an empty parent is created, so OnReUse,
+                // EnableHighDetail and Reset work on an empty set.
+                destructibleParent = new GameObject();
+                destructibleParent.transform.parent = transform;
+                interactables = new Interactable[0];
+            }
             // this array will hold gameobjects and will carry the mesh renderer component for combining meshes
             smallObjects = new GameObject[mR.Length];
 
@@ -62,7 +70,6 @@ namespace Game
             // Combine objects for static batching
             StaticBatchingUtility.Combine(smallObjects, highDetailParent);
             highDetailParent.SetActive(false);
-            // destructibleParent is used here without a null check, unlike the check above.
             destructibleParent.SetActive(false);
         }
 

@@ -35,9 +35,8 @@ namespace Game
         #region public methods
         public void StartMiniGame()
         {
-            // rotation.y here is a quaternion component, not an angle, so this is only a rough
-            // value.
-            launchAngle = arrowPivotPoint.rotation.y * Mathf.Rad2Deg;
+            // The arrow's turn about y in degrees, from -180 to 180.
+            launchAngle = Mathf.DeltaAngle(0f, arrowPivotPoint.rotation.eulerAngles.y);
 
             launchAnimator.speed = 0f;
 

@@ -128,7 +128,10 @@ namespace Game
             speedParticles = camController.GetComponentInChildren<ParticleSystem>();
             // Passing true also finds the stars while their object is inactive.
             stars = player.GetComponentInChildren<Stars>(true);
-            Debug.LogWarning(stars.name);
+            if (stars != null)
+            {
+                Debug.LogWarning(stars.name);
+            }
             
             EnableSpeedParticles(false);
             EnableStars(false);

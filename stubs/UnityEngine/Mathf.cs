@@ -31,6 +31,23 @@ namespace UnityEngine
         }
 
         /// <summary>
+        /// value wrapped into 0..length.
+        /// </summary>
+        public static float Repeat(float value, float length)
+        {
+            return Clamp(value - (float)Math.Floor(value / length) * length, 0f, length);
+        }
+
+        /// <summary>
+        /// The shorter turn from current to target in degrees, from -180 to 180.
+        /// </summary>
+        public static float DeltaAngle(float current, float target)
+        {
+            float delta = Repeat(target - current, 360f);
+            return delta > 180f ? delta - 360f : delta;
+        }
+
+        /// <summary>
         /// Where value lies between a and b, clamped to 0..1; 0 when a equals b.
         /// </summary>
         public static float InverseLerp(float a, float b, float value)

@@ -21,6 +21,20 @@ namespace UnityEngine
 
         public static Quaternion identity { get { return new Quaternion(0f, 0f, 0f, 1f); } }
 
+        /// <summary>
+        /// The Euler angles that Euler turns back into this rotation, each from 0 to 360.
+        /// </summary>
+        public Vector3 eulerAngles
+        {
+            get
+            {
+                float pitch = (float)Math.Asin(Mathf.Clamp(2f * (w * x - y * z), -1f, 1f));
+                float yaw = (float)Math.Atan2(2f * (w * y + x * z), 1f - 2f * (x * x + y * y));
+                float roll = (float)Math.Atan2(2f * (w * z + x * y), 1f - 2f * (x * x + z * z));
+                return new Vector3(Mathf.Repeat(pitch * Mathf.Rad2Deg, 360f), Mathf.Repeat(yaw * Mathf.Rad2Deg, 360f), Mathf.Repeat(roll * Mathf.Rad2Deg, 360f));
+            }
+        }
+
         public static Quaternion AngleAxis(float angle, Vector3 axis)
         {
             Vector3 unit = axis.normalized;
