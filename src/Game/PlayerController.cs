@@ -251,7 +251,7 @@ namespace Game
             EnableSpeedParticles(true);
             playerLaunchTime = Time.time;
             
-            this.previousHighScore = highScore;
+            previousHighScore = highScore;
             if (perfectShot)
             {
                 SetTrail(2);
@@ -276,7 +276,7 @@ namespace Game
             player.transform.SetParent(transform);
             
             launchForce = force.magnitude;
-            animRigidbody.AddRelativeForce(Vector3.up * (launchForce), ForceMode.Impulse);
+            animRigidbody.AddRelativeForce(Vector3.up * launchForce, ForceMode.Impulse);
             // The predicted path must exist before the balloon and gems are placed along it.
             SimulatePath();
             SetBalloonPosition();
@@ -576,9 +576,9 @@ namespace Game
                 }
                 // Forward (z) travel per step times 10 is compared with the 3D distance to the
                 // balloon. At vz = 30 that is 0.6 × 10 = 6 units.
-                float xComponent = animRigidbody.velocity.z * Time.fixedDeltaTime;
-                float distanceToCoin = Vector3.Distance(player.transform.position, balloon.transform.position);
-                if ((xComponent * 10) > distanceToCoin) {
+                float zComponent = animRigidbody.velocity.z * Time.fixedDeltaTime;
+                float distanceToBalloon = Vector3.Distance(player.transform.position, balloon.transform.position);
+                if ((zComponent * 10) > distanceToBalloon) {
                     ActivateRagdollRigidbody();
                     return;
                 }
