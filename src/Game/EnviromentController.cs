@@ -210,7 +210,7 @@ namespace Game
         {
             for (int i = 0; i < enviromentTiles.Count; i++)
             {
-                enviromentTiles[i].transform.position += Vector3.back* 5000f;
+                enviromentTiles[i].transform.position += Vector3.back * MiniGameData.pullBackAmmount;
             }
         }
 

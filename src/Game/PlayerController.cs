@@ -64,7 +64,7 @@ namespace Game
 
         private const int BalloonEnableLevel = 3;
 
-        private const float DistanceMultiplier = 1.67f;
+        private const float DistanceMultiplier = MiniGameData.DIST_TO_SCORE_SCALE;
         
         float velocityTimer = 0;
         
@@ -397,7 +397,7 @@ namespace Game
             if (previousHighScore <= 0) {
                 return true;
             }
-            if (previousHighScore < 2000000) {
+            if (previousHighScore < MiniGameData.pullBackDistance) {
                 return true;
             }
             return false;
