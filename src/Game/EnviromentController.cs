@@ -98,15 +98,15 @@ namespace Game
 
         public Sprite[] GetLevelSprites()
         {
-            List<Sprite> texts = new List<Sprite>();
+            List<Sprite> sprites = new List<Sprite>();
 
             for (int i = 0; i < enviromentRegions.Regions.Length; i++)
             {
                 if (enviromentRegions.Regions[i].levelIcon != null)
-                    texts.Add(enviromentRegions.Regions[i].levelIcon);
+                    sprites.Add(enviromentRegions.Regions[i].levelIcon);
             }
 
-            return texts.ToArray();
+            return sprites.ToArray();
         }
 
         public string[] GetLevelUpTexts()

@@ -10,7 +10,7 @@ namespace Game
         [SerializeField] GameObject highDetailParent;
         [SerializeField] GameObject destructibleParent;
 
-        MeshRenderer[] mR;
+        MeshRenderer[] meshRenderers;
 
         Interactable[] interactables;
 
@@ -35,11 +35,10 @@ namespace Game
             {
                 // Where none is assigned, an empty parent is created, so the code that follows
                 // works on an empty set.
-                GameObject t = new GameObject();
-                t.transform.parent = transform; 
-                highDetailParent = t;
+                highDetailParent = new GameObject();
+                highDetailParent.transform.parent = transform;
             }
-            mR = highDetailParent.transform.GetComponentsInChildren<MeshRenderer>();
+            meshRenderers = highDetailParent.transform.GetComponentsInChildren<MeshRenderer>();
 
             // check for a destructible tile, if null then its obsolete
             if (destructibleParent != null)
@@ -60,12 +59,12 @@ namespace Game
                 interactables = new Interactable[0];
             }
             // this array will hold gameobjects and will carry the mesh renderer component for combining meshes
-            smallObjects = new GameObject[mR.Length];
+            smallObjects = new GameObject[meshRenderers.Length];
 
 
-            for (int i = 0; i < mR.Length; i++)
+            for (int i = 0; i < meshRenderers.Length; i++)
             {
-                smallObjects[i] = mR[i].gameObject;
+                smallObjects[i] = meshRenderers[i].gameObject;
             }
             // Combine objects for static batching
             StaticBatchingUtility.Combine(smallObjects, highDetailParent);
