@@ -45,10 +45,10 @@ namespace Game
                 //create the prefabs to fill the pool
                 for (int i = 0; i < poolSize; i++)
                 {
-                    var tempPrefab = new poolObjectInstance(Instantiate(prefab, parent));
-                    tempPrefab.Create();
+                    var newInstance = new poolObjectInstance(Instantiate(prefab, parent));
+                    newInstance.Create();
                     //add the instance to the list
-                    poolDictionary[prefabID].Add(tempPrefab);
+                    poolDictionary[prefabID].Add(newInstance);
                 }
             }
             else
@@ -74,10 +74,10 @@ namespace Game
                 //create the prefabs to fill the pool
                 for (int i = 0; i < poolSizeIncrease; i++)
                 {
-                    var tempPrefab = new poolObjectInstance(Instantiate(prefab, parent));
-                    tempPrefab.Create();
+                    var newInstance = new poolObjectInstance(Instantiate(prefab, parent));
+                    newInstance.Create();
                     //add the instance to the list
-                    poolDictionary[prefabID].Insert(0, tempPrefab);
+                    poolDictionary[prefabID].Insert(0, newInstance);
                 }
             }
         }
