@@ -16,10 +16,7 @@ namespace Example
         /// </summary>
         public static bool Play(GameScene scene, float angle, float? swipe)
         {
-            scene.AimArrow.rotation = Quaternion.Euler(0f, angle, 0f);
-            Vector2 finger = new Vector2(Screen.width * 0.5f, Screen.height * 0.5f);
-            Host.Touch(finger);
-            Host.Frame();
+            Vector2 finger = Tap(scene, angle);
             if (swipe.HasValue)
             {
                 Host.Touch(finger + new Vector2(swipe.Value, 0f));
@@ -45,6 +42,19 @@ namespace Example
                 Host.Frame();
             }
             return true;
+        }
+
+        /// <summary>
+        /// Aims the arrow and puts the finger down in the middle of the screen for one frame: the
+        /// player is fired. Returns where the finger is, still down.
+        /// </summary>
+        public static Vector2 Tap(GameScene scene, float angle)
+        {
+            scene.AimArrow.rotation = Quaternion.Euler(0f, angle, 0f);
+            Vector2 finger = new Vector2(Screen.width * 0.5f, Screen.height * 0.5f);
+            Host.Touch(finger);
+            Host.Frame();
+            return finger;
         }
 
         /// <summary>

@@ -54,9 +54,7 @@ namespace Tests
         /// </summary>
         public void Launch(float angle)
         {
-            Scene.AimArrow.rotation = Quaternion.Euler(0f, angle, 0f);
-            Host.Touch(new Vector2(540f, 960f));
-            Host.Frame();
+            Round.Tap(Scene, angle);
             Host.ClearTouch();
         }
 

@@ -1,4 +1,5 @@
 using System;
+using Example;
 using Game;
 using MetaGame;
 using UnityEngine;
@@ -86,10 +87,7 @@ namespace Tests
         public void SwipeSteersTheFlightAndAStillFingerDoesNot(float swipe)
         {
             using Play play = new Play();
-            play.Scene.AimArrow.rotation = Quaternion.Euler(0f, 25f, 0f);
-            Vector2 finger = new Vector2(540f, 960f);
-            Host.Touch(finger);
-            Host.Frame();
+            Vector2 finger = Round.Tap(play.Scene, 25f);
             Host.Touch(finger + new Vector2(swipe, 0f));
 
             play.RunUntil(() => false, 1f);
