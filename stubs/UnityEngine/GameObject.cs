@@ -15,13 +15,14 @@ namespace UnityEngine
         {
         }
 
-        public GameObject(string name)
+        public GameObject(string name) : this(name, false)
         {
-            this.name = name;
-            Attach(new Transform());
             Scene.Add(this);
         }
 
+        /// <summary>
+        /// Not yet in the scene: the cloner adds the copy once its components are attached.
+        /// </summary>
         internal GameObject(string name, bool register)
         {
             this.name = name;
