@@ -106,13 +106,14 @@ namespace Example
             GameObject managerObject = new GameObject("GameManager");
             IncrementalGameManager manager = managerObject.AddComponent<IncrementalGameManager>();
             PlayerController playerController = new GameObject("PlayerController").AddComponent<PlayerController>();
-            Set(player.GetComponent<RagdollRigidbody>(), "_playerController", playerController);
-            Set(player.GetComponent<RagdollRigidbody>(), "animRigidbody", player.GetComponent<Rigidbody>());
+            RagdollRigidbody ragdoll = player.GetComponent<RagdollRigidbody>();
+            Set(ragdoll, "_playerController", playerController);
+            Set(ragdoll, "animRigidbody", player.GetComponent<Rigidbody>());
             Set(playerController, "gameManager", manager);
             Set(playerController, "soundController", sound);
             Set(playerController, "toastController", toasts);
             Set(playerController, "player", player);
-            Set(playerController, "ragdoll", player.GetComponent<RagdollRigidbody>());
+            Set(playerController, "ragdoll", ragdoll);
             Set(playerController, "playerCameraTracer", tracer);
             Set(playerController, "cannon", cannon);
             Set(playerController, "dollyTrack", dollyTrack);
@@ -149,7 +150,7 @@ namespace Example
             scene.Manager = manager;
             scene.Player = playerController;
             scene.Body = player;
-            scene.Ragdoll = player.GetComponent<RagdollRigidbody>();
+            scene.Ragdoll = ragdoll;
             scene.AimArrow = aimArrow;
             scene.Enviroment = enviroment;
             scene.Balloon = balloon;
@@ -189,10 +190,10 @@ namespace Example
         }
 
         /// <summary>
-        /// The tiles in use are the last despawnLength + 1 placed, from the one before the player's to
-        /// startTilesLength ahead; each region tile is pooled twice and reused round-robin, so a
-        /// region needs three of them to keep those five apart. A start tile with the cannon, then two regions: the beach from the start and the harbour
-        /// from SecondRegionLevel.
+        /// A start tile with the cannon, then two regions: the beach from the start and the harbour
+        /// from SecondRegionLevel. The tiles in use are the last despawnLength + 1 placed, from the
+        /// one before the player's to startTilesLength ahead; each region tile is pooled twice and
+        /// reused round-robin, so a region needs three of them to keep those five apart.
         /// </summary>
         private static EnviromentController BuildTrack()
         {
